@@ -24,6 +24,7 @@ namespace jQueryApi
         public extern jQueryObject Attribute(string name, string value);
         public extern jQueryObject AddClass(string className);
         public extern jQueryPosition GetOffset();
+        public extern jQueryPosition Position();
         public extern jQueryObject Click(jQueryEventHandler handler);
         public extern jQueryObject Find(string selector);
         public extern jQueryObject Each(ElementIterationCallback callback);

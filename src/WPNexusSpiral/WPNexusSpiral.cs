@@ -107,7 +107,7 @@ namespace WPNexusSpiral
             double newOuterWidth = outerWidth*shrinkFactor;
             double newOuterHeight = outerHeight*shrinkFactor;
 
-            jQueryPosition offset = el.GetOffset();
+            jQueryPosition offset = el.Position();
             double curTop = offset.Top;
             double curLeft = offset.Left;
             el.CSS(new
