@@ -89,8 +89,8 @@ namespace WPNexusSpiral
                                             newElement.CSS(new
                                                                {
                                                                    position = "absolute",
-                                                                   top = points[index].Top - newElement.GetOuterHeight()/2,
-                                                                   left = points[index].Left - newElement.GetOuterWidth()/2
+                                                                   top = points[index % points.Length].Top - newElement.GetOuterHeight()/2,
+                                                                   left = points[index % points.Length].Left - newElement.GetOuterWidth()/2
                                                                });
                                             Shrink(newElement);
                                         }, 1);
