@@ -4,11 +4,6 @@ using System.Html;
 using System.Runtime.CompilerServices;
 using jQueryApi;
 using Nsb.Classes;
-using Css = Nsb.Classes.Css;
-using jQuery = jQueryApi.jQuery;
-using jQueryObject = jQueryApi.jQueryObject;
-using jQueryPosition = jQueryApi.jQueryPosition;
-using Window = System.Html.Window;
 
 namespace WPNexusSpiral
 {
